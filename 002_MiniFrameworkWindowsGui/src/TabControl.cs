@@ -1,0 +1,86 @@
+#region Using directives
+
+using System;
+using System.Windows.Forms;
+
+#endregion
+
+namespace MiniFramework.Windows.Gui
+{
+	/// <summary>Extends TabControl with a close tab and new tab button.</summary>
+	public class TabControl : System.Windows.Forms.TabControl
+	{
+		Button closeTabButton = (Button) new Action(MiniFramework.Gui.StandardAction.Close) { ShowCornerButton = true };
+		Button newTabButton = (Button) new Action(MiniFramework.Gui.StandardAction.New) { ShowCornerButton = true };
+
+		public TabControl()
+		{
+			// Recomputed on every add and remove, so the close button stays disabled while one tab
+			// or none is left and closing cannot empty the control.
+			ControlAdded   += (e, x) => closeTabButton.Enabled = TabCount > 1;
+			ControlRemoved += (e, x) => closeTabButton.Enabled = TabCount > 1;
+
+			closeTabButton.Click += (e, x) => CloseCurrentTab();
+			// The new tab is added and selected before subscribers are notified, so handlers can
+			// fill in the selected page.
+			newTabButton  .Click += (e, x) => { OpenNewTab(); OnNewTabButtonClick(EventArgs.Empty); };
+
+			// Starts disabled because the control has no tabs yet.
+			closeTabButton.Enabled = false;
+			var tt = new ToolTip() { ShowAlways = true };
+			tt.SetToolTip(closeTabButton, catalog.GetString("CloseTabButton.ToolTip"));
+			tt.SetToolTip(newTabButton,   catalog.GetString("NewTabButton.ToolTip"));
+		}
+
+		static readonly Globalization.Catalog catalog = new MiniFramework.Globalization.Catalog("TabControl", typeof(Global).Assembly);
+
+		/// <summary>Occurs when the new tab button is clicked.</summary>
+		public event EventHandler<EventArgs> NewTabButtonClick;
+
+		/// <summary>Gets or sets a value indicating whether to display the close tab and new tab buttons.</summary>
+		public bool ShowCornerButtons
+		{
+			get { return closeTabButton.Visible && newTabButton.Visible; }
+			
+			set
+			{
+				closeTabButton.Visible  = value;
+				newTabButton.Visible    = value;
+			}
+		}
+
+		/// <summary>Closes the current tab.</summary>
+		public void CloseCurrentTab()
+		{
+			// With no tabs SelectedIndex is -1 and RemoveAt throws.
+			TabPages.RemoveAt(SelectedIndex);
+		}
+
+		/// <summary>Opens a new tab.</summary>
+		public void OpenNewTab()
+		{
+			OpenNewTab(true);
+		}
+
+		/// <summary>Opens a new tab.</summary>
+		public void OpenNewTab(bool activate)
+		{
+			// The page gets an empty title.
+			TabPages.Add(string.Empty);
+			
+			if (activate)
+				SelectedIndex = TabCount - 1;
+		}
+
+		/// <summary>Fires the <see cref="NewTabButtonClick"/> event.</summary>
+		protected virtual void OnNewTabButtonClick(EventArgs e)
+		{
+			// Copied to a local so a handler unsubscribing between the check and the call cannot
+			// cause a null invocation.
+			var x = NewTabButtonClick;
+			
+			if (x != null)
+				x(this, e);
+		}
+	}
+}
