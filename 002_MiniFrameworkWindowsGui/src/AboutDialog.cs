@@ -268,6 +268,7 @@ namespace MiniFramework.Windows.Gui
 				} else {
 					// Credits go just before the Translators tab. Without that tab they default to
 					// index 2, after About and Authors.
+					System.Action insert = () => {
 					int index = this.TabWidget.TabPages.IndexOf(this.TranslatorsTab);
                     if (index < 0) {
 						index = 2;
@@ -277,12 +278,14 @@ namespace MiniFramework.Windows.Gui
 					if (index > this.TabWidget.TabCount) {
 						index = this.TabWidget.TabCount;
 					}
-					if(this.TabWidget.IsHandleCreated) {
 						this.TabWidget.TabPages.Insert(index, this.CreditsTab);
+					};
+					if(this.TabWidget.IsHandleCreated) {
+						insert();
 					} else {
-						// The lambda captures the index computed now, not the tab layout at Load
-						// time.
-						this.Load += (e, x) => this.TabWidget.TabPages.Insert(index, this.CreditsTab);
+						// The index is computed at Load time, once a deferred Authors tab is in
+						// place.
+						this.Load += (e, x) => insert();
 					}
 				}
 			}
@@ -350,7 +353,7 @@ namespace MiniFramework.Windows.Gui
 
 		private System.ComponentModel.IContainer components;
 		private Button CloseButton;
-		private TabControl TabWidget;
+		private System.Windows.Forms.TabControl TabWidget;
 		private TabPage AboutTab;
 		private TabPage AuthorsTab;
 		private TableLayoutPanel TopLayout;

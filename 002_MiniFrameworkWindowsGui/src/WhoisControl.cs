@@ -146,7 +146,7 @@ namespace MiniFramework.Windows.Gui
             this.UseWaitCursor = true;
             // Lets the status text and wait cursor paint before the blocking lookup runs on this
             // thread.
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
             string result = null;
             // Network and I/O failures leave result null and end in the query error dialog below;
             // other exceptions still propagate.

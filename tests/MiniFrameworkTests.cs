@@ -1,0 +1,94 @@
+using System;
+using System.Configuration;
+using System.Linq;
+using System.Windows.Forms;
+using MiniFramework.Gui;
+using MiniFramework.Windows.Gui;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    public class MiniFrameworkTests
+    {
+        private sealed class NoSettings : ApplicationSettingsBase { }
+
+        /// <summary>
+        /// Clicks, once the message dialog shows, the button whose text is that action's.
+        /// </summary>
+        private static StandardAction ClickOnShow(StandardAction action, Func<StandardAction> show)
+        {
+            EventHandler click = null;
+            click = (sender, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<MessageDialog>().FirstOrDefault(x => x.Visible);
+                if (dialog == null) return;
+                System.Windows.Forms.Application.Idle -= click;
+                var text = new MiniFramework.Windows.Gui.Action(action).Text;
+                dialog.Controls.Find("ButtonsLayout", true)[0].Controls.OfType<Button>().Single(x => x.Text == text).PerformClick();
+            };
+            System.Windows.Forms.Application.Idle += click;
+            return show();
+        }
+
+        [Fact]
+        public void MessageDialogReturnsTheClickedActionAndFallsBackOnCancel()
+        {
+            var actions = new[] { StandardAction.Ok, StandardAction.Cancel, StandardAction.Help };
+
+            Assert.Equal(StandardAction.Help, ClickOnShow(StandardAction.Help, () => MessageDialog.ShowError(null, "error", null, actions)));
+            Assert.Equal(StandardAction.Ok, ClickOnShow(StandardAction.Ok, () => MessageDialog.ShowInformation(null, "information", "title", actions)));
+            Assert.Equal(StandardAction.Cancel, ClickOnShow(StandardAction.Cancel, () => MessageDialog.ShowWarning(null, "warning")));
+        }
+
+        [Fact]
+        public void AboutDialogShowsTheTabsInOrderAndRemovesThemWhenNull()
+        {
+            using (var dialog = new AboutDialog(new MiniFramework.Windows.Gui.Application()) { Authors = "authors", Credits = "credits", Translators = "translators" })
+            {
+                var tabs = dialog.Controls.OfType<System.Windows.Forms.TabControl>().Single().TabPages;
+                dialog.Show();
+                Assert.Equal(new[] { "AboutTab", "AuthorsTab", "CreditsTab", "TranslatorsTab" }, tabs.Cast<TabPage>().Select(x => x.Name));
+
+                dialog.Authors = null;
+                dialog.Credits = null;
+                dialog.Translators = null;
+                Assert.Equal(new[] { "AboutTab" }, tabs.Cast<TabPage>().Select(x => x.Name));
+                dialog.Close();
+            }
+        }
+
+        [Fact]
+        public void ComboBoxMovesTheSelectionOffASeparator()
+        {
+            using (var comboBox = new MiniFramework.Windows.Gui.ComboBox())
+            {
+                comboBox.Items.AddRange(new object[] { ComboBoxItem.Separator, new ComboBoxItem("a"), ComboBoxItem.Separator, new ComboBoxItem("b") });
+
+                comboBox.SelectedIndex = 2;
+                Assert.Equal(1, comboBox.SelectedIndex);
+                comboBox.SelectedIndex = 0;
+                Assert.Equal(1, comboBox.SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void QuitSavesTheSettingsUnlessAShutdownHandlerCancels()
+        {
+            int saves = 0;
+            var settings = new NoSettings();
+            settings.SettingsSaving += (sender, e) => saves++;
+
+            var cancelled = new MiniFramework.Windows.Gui.Application { Settings = settings };
+            cancelled.Shutdown += (sender, e) => e.Cancel = true;
+            cancelled.Quit();
+            Assert.Equal(0, saves);
+
+            new MiniFramework.Windows.Gui.Application { Settings = settings }.Quit();
+            Assert.Equal(1, saves);
+            // Takes the quit message that Quit posted, so the next test's message loop runs.
+            System.Windows.Forms.Application.DoEvents();
+        }
+    }
+}
