@@ -9,4 +9,4 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command
 fi
 dotnet build MiniFramework.slnx
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
-xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -parallel none
+xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -parallel none -appdomains required

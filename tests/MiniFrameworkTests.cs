@@ -78,7 +78,8 @@ namespace Tests
         {
             int saves = 0;
             var settings = new NoSettings();
-            settings.SettingsSaving += (sender, e) => saves++;
+            // Counts the saves and stops them short of the settings provider.
+            settings.SettingsSaving += (sender, e) => { saves++; e.Cancel = true; };
 
             var cancelled = new MiniFramework.Windows.Gui.Application { Settings = settings };
             cancelled.Shutdown += (sender, e) => e.Cancel = true;

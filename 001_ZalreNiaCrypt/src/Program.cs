@@ -25,6 +25,18 @@ namespace ZalreNia.Crypt
 
         #region Methods
 
+        [STAThread]
+        public static int Main()
+        {
+            var settings = new Settings();
+            var application = new MiniFramework.Windows.Gui.Application { Settings = settings };
+            application.Culture = settings.Culture;
+            // The window is made in Startup, after the application's own Initialize, which must
+            // run before any window exists.
+            application.Startup += (sender, e) => application.MainWindow = new MainWindow(application);
+            return application.Run();
+        }
+
         public static string Encode(string value, EncodeMethod method)
         {
             // Text is turned into bytes with the system's default code page, so every byte-based
