@@ -1,6 +1,9 @@
 using System;
 using System.Configuration;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using MiniFramework.Gui;
 using MiniFramework.Windows.Gui;
@@ -70,6 +73,65 @@ namespace Tests
                 Assert.Equal(1, comboBox.SelectedIndex);
                 comboBox.SelectedIndex = 0;
                 Assert.Equal(1, comboBox.SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void WhoisControlShowsTheRecordOfTheNameWithTheChosenExtension()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            WhoisControl control;
+            // A culture with no country gives no local extension, so ".com" comes first.
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                control = new WhoisControl { DomainName = " ZalreNia.com " };
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            using (control)
+            using (new WhoisServer())
+            {
+                control.PerformLookup();
+                Assert.Equal("zalrenia", control.DomainName);
+                Assert.Contains("Domain Name: ZALRENIA.COM", control.LookupResult);
+            }
+        }
+
+        [Fact]
+        public void TabControlCornerButtonsOpenAndCloseTabs()
+        {
+            using (var window = new Window())
+            {
+                var tabs = new MiniFramework.Windows.Gui.TabControl();
+                window.Controls.Add(tabs);
+                Func<string, Button> button = name => (Button)typeof(MiniFramework.Windows.Gui.TabControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tabs);
+                Button newTab = button("newTabButton"), closeTab = button("closeTabButton");
+                window.Show();
+
+                // The buttons stand in the window at the tab control's top-right corner.
+                tabs.Width += 50;
+                Assert.Same(window, closeTab.Parent);
+                Assert.Equal(new System.Drawing.Point(tabs.Right, tabs.Top), new System.Drawing.Point(closeTab.Right, closeTab.Top));
+                Assert.Equal(closeTab.Left, newTab.Right);
+
+                newTab.PerformClick();
+                Assert.False(closeTab.Enabled);
+                newTab.PerformClick();
+                Assert.Equal(2, tabs.TabCount);
+                Assert.Equal(1, tabs.SelectedIndex);
+                Assert.True(closeTab.Enabled);
+
+                closeTab.PerformClick();
+                Assert.Equal(1, tabs.TabCount);
+                Assert.False(closeTab.Enabled);
+
+                tabs.ShowCornerButtons = false;
+                Assert.False(newTab.Visible || closeTab.Visible);
+                window.Close();
             }
         }
 

@@ -25,6 +25,11 @@ namespace MiniFramework.Windows.Gui
 			// fill in the selected page.
 			newTabButton  .Click += (e, x) => { OpenNewTab(); OnNewTabButtonClick(EventArgs.Empty); };
 
+			// The buttons stand in the parent, in front, over the top-right corner of the tab strip.
+			ParentChanged   += (e, x) => { if (Parent != null) { Parent.Controls.Add(newTabButton); Parent.Controls.Add(closeTabButton); PlaceCornerButtons(); } };
+			LocationChanged += (e, x) => PlaceCornerButtons();
+			SizeChanged     += (e, x) => PlaceCornerButtons();
+
 			// Starts disabled because the control has no tabs yet.
 			closeTabButton.Enabled = false;
 			var tt = new ToolTip() { ShowAlways = true };
@@ -70,6 +75,14 @@ namespace MiniFramework.Windows.Gui
 			
 			if (activate)
 				SelectedIndex = TabCount - 1;
+		}
+
+		void PlaceCornerButtons()
+		{
+			closeTabButton.Location = new System.Drawing.Point(Right - closeTabButton.Width, Top);
+			newTabButton.Location   = new System.Drawing.Point(closeTabButton.Left - newTabButton.Width, Top);
+			closeTabButton.BringToFront();
+			newTabButton.BringToFront();
 		}
 
 		/// <summary>Fires the <see cref="NewTabButtonClick"/> event.</summary>
