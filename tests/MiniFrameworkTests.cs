@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using MiniFramework;
+using MiniFramework.Globalization;
 using MiniFramework.Gui;
 using MiniFramework.Windows.Gui;
 using Xunit;
@@ -17,21 +19,9 @@ namespace Tests
     {
         private sealed class NoSettings : ApplicationSettingsBase { }
 
-        /// <summary>
-        /// Clicks, once the message dialog shows, the button whose text is that action's.
-        /// </summary>
         private static StandardAction ClickOnShow(StandardAction action, Func<StandardAction> show)
         {
-            EventHandler click = null;
-            click = (sender, e) =>
-            {
-                var dialog = System.Windows.Forms.Application.OpenForms.OfType<MessageDialog>().FirstOrDefault(x => x.Visible);
-                if (dialog == null) return;
-                System.Windows.Forms.Application.Idle -= click;
-                var text = new MiniFramework.Windows.Gui.Action(action).Text;
-                dialog.Controls.Find("ButtonsLayout", true)[0].Controls.OfType<Button>().Single(x => x.Text == text).PerformClick();
-            };
-            System.Windows.Forms.Application.Idle += click;
+            Dialogs.OnShown<MessageDialog>(dialog => Dialogs.Click(dialog, action));
             return show();
         }
 
@@ -60,6 +50,32 @@ namespace Tests
                 Assert.Equal(new[] { "AboutTab" }, tabs.Cast<TabPage>().Select(x => x.Name));
                 dialog.Close();
             }
+        }
+
+        [Fact]
+        public void AboutDialogRejectsAnEmptyProgramNameWithTheFrameworksMessage()
+        {
+            using (var dialog = new AboutDialog(new MiniFramework.Windows.Gui.Application()))
+                Assert.StartsWith("The program name can't be null or empty.", Assert.Throws<ArgumentException>(() => dialog.ProgramName = "").Message);
+        }
+
+        [Fact]
+        public void CultureSelectorReportsOnlyARealChange()
+        {
+            int changes = 0;
+            var selector = new CultureSelector();
+            selector.SelectedCultureChanged += (sender, e) => changes++;
+
+            selector.SelectedCulture = CultureInfo.GetCultureInfo("fr-FR");
+            selector.SelectedCulture = new CultureInfo("fr-FR");
+            selector.SelectedCulture = null;
+            Assert.Equal(2, changes);
+        }
+
+        [Fact]
+        public void StripAmpersandsRemovesMnemonicsAndKeepsEscapedAmpersands()
+        {
+            Assert.Equal("Save & Quit", "&Save && &Quit".StripAmpersands());
         }
 
         [Fact]
@@ -98,6 +114,28 @@ namespace Tests
                 control.PerformLookup();
                 Assert.Equal("zalrenia", control.DomainName);
                 Assert.Contains("Domain Name: ZALRENIA.COM", control.LookupResult);
+            }
+        }
+
+        [Fact]
+        public void WhoisControlReportsABadNameAndAnUnreachableServer()
+        {
+            using (var control = new WhoisControl())
+            {
+                string message = null;
+                foreach (var name in new[] { "zal.renia", "-zalrenia", "zalrenia-", "zalrenia" })
+                {
+                    control.DomainName = name;
+                    Dialogs.OnShown<MessageDialog>(dialog => { message = dialog.Message; dialog.Reject(); });
+                    control.PerformLookup();
+                    Assert.Equal(name == "zalrenia" ? "The WHOIS server could not be queried. Check your network connection and try again." : "The domain name is not valid: use letters, digits and hyphens only, with no dot and no hyphen at either end.", message);
+                    Assert.Equal(string.Empty, control.LookupResult);
+                }
+
+                control.DomainName = " \t";
+                Assert.False(control.Controls.Find("FindButton", true)[0].Enabled);
+                control.DomainName = " x";
+                Assert.True(control.Controls.Find("FindButton", true)[0].Enabled);
             }
         }
 

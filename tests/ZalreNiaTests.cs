@@ -2,8 +2,10 @@ using System;
 using System.Configuration;
 using System.Globalization;
 using System.Linq;
+using System.Windows.Forms;
 using MiniFramework;
 using MiniFramework.Gui;
+using MiniFramework.Text;
 using MiniFramework.Windows.Gui;
 using Xunit;
 using ZalreNia.Crypt;
@@ -20,6 +22,12 @@ namespace Tests
             public string ProductName { get { return "ZalreNia Crypt"; } }
             public Version ProductVersion { get { return new Version(1, 0); } }
             public void Restart() { Restarted = true; }
+        }
+
+        private static ToolStripItem MenuItem(Form window, string menu, string item)
+        {
+            var dropDown = (ToolStripMenuItem)window.MainMenuStrip.Items.Cast<ToolStripItem>().Single(x => x.Text == menu);
+            return dropDown.DropDownItems.Cast<ToolStripItem>().Single(x => x.Text == item);
         }
 
         [Fact]
@@ -75,6 +83,41 @@ namespace Tests
 
             Assert.Equal("fr-FR", settings.Culture.Name);
             Assert.True(application.Restarted);
+        }
+
+        [Fact]
+        public void AboutShowsTheAuthorsLicenseAndWebSiteOfTheSettings()
+        {
+            var settings = new Settings();
+            string authors = null;
+            License license = null;
+            Uri webSite = null;
+
+            using (var window = new MainWindow(new MiniFramework.Windows.Gui.Application { Settings = settings }))
+            {
+                Dialogs.OnShown<AboutDialog>(dialog => { authors = dialog.Authors; license = dialog.License; webSite = dialog.WebSite; dialog.Reject(); });
+                MenuItem(window, "&Help", "&About").PerformClick();
+            }
+
+            Assert.Equal(settings.Authors, authors);
+            Assert.Same(Licenses.Mit, license);
+            Assert.Equal(new Uri("https://zalrenia.example"), webSite);
+        }
+
+        [Fact]
+        public void QuitSavesTheSettings()
+        {
+            int saves = 0;
+            var settings = new Settings();
+            // Counts the saves and stops them short of the settings provider.
+            settings.SettingsSaving += (sender, e) => { saves++; e.Cancel = true; };
+
+            using (var window = new MainWindow(new MiniFramework.Windows.Gui.Application { Settings = settings }))
+                MenuItem(window, "&File", "&Quit").PerformClick();
+
+            Assert.Equal(1, saves);
+            // Takes the quit message that Quit posted, so the next test's message loop runs.
+            System.Windows.Forms.Application.DoEvents();
         }
     }
 }
