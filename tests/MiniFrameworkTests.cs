@@ -89,6 +89,11 @@ namespace Tests
                 Assert.Equal(1, comboBox.SelectedIndex);
                 comboBox.SelectedIndex = 0;
                 Assert.Equal(1, comboBox.SelectedIndex);
+
+                // With only dividers above it, a divider moves down past the next one.
+                comboBox.Items.Insert(0, ComboBoxItem.Separator);
+                comboBox.SelectedIndex = 0;
+                Assert.Equal(2, comboBox.SelectedIndex);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace MiniFramework.Windows.Gui
@@ -21,6 +22,16 @@ namespace MiniFramework.Windows.Gui
             DrawItem += HandlesDrawItem;
             MeasureItem += HandlesMeasureItem;
             SelectedIndexChanged += HandlesSelectedIndexChanged;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                textBrush.Dispose();
+            }
+
+            base.Dispose(disposing);
         }
 
         private void HandlesDrawItem(object sender, DrawItemEventArgs e)
@@ -63,13 +74,14 @@ namespace MiniFramework.Windows.Gui
                     textBrush = new SolidBrush(e.ForeColor);
                 }
 
-                StringFormat f = new StringFormat()
+                using (StringFormat f = new StringFormat()
                 {
                     Alignment = StringAlignment.Near,
                     LineAlignment = StringAlignment.Center
-                };
-
-                e.Graphics.DrawString(item.ToString(), e.Font, textBrush, e.Bounds.Left + x, y, f);
+                })
+                {
+                    e.Graphics.DrawString(item.ToString(), e.Font, textBrush, e.Bounds.Left + x, y, f);
+                }
                 e.DrawFocusRectangle();
             }
         }
@@ -124,9 +136,9 @@ namespace MiniFramework.Windows.Gui
 
             if (cbItem != null && cbItem.IsSeparator)
             {
-                // A chosen divider moves up to the previous entry, or down when it is first; a
-                // lone divider stays selected.
-                if (SelectedIndex > 0)
+                // A chosen divider moves up to the previous entry, or down when only dividers
+                // stand above it; a lone divider stays selected.
+                if (Items.Cast<object>().Take(SelectedIndex).Any(x => !(x is ComboBoxItem item && item.IsSeparator)))
                 {
                     // Setting SelectedIndex raises this handler again, so adjacent dividers are
                     // stepped over one by one.
