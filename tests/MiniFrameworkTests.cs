@@ -98,6 +98,21 @@ namespace Tests
         }
 
         [Fact]
+        public void ControlPassesClicksOnToTheBaseEvents()
+        {
+            using (var control = new MiniFramework.Windows.Gui.Control())
+            {
+                int clicks = 0;
+                System.Windows.Forms.Control baseControl = control;
+                baseControl.Click += (sender, e) => clicks++;
+                baseControl.DoubleClick += (sender, e) => clicks++;
+                foreach (var name in new[] { "OnClick", "OnDoubleClick" })
+                    typeof(System.Windows.Forms.Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+                Assert.Equal(2, clicks);
+            }
+        }
+
+        [Fact]
         public void WhoisControlShowsTheRecordOfTheNameWithTheChosenExtension()
         {
             var culture = Thread.CurrentThread.CurrentCulture;

@@ -47,8 +47,9 @@ namespace MiniFramework.Windows.Gui {
 
             if (eventHandler != null) {
                 eventHandler(this, e);
-                base.OnClick(e);
             }
+
+            base.OnClick(e);
         }
 
         protected override void OnDoubleClick(EventArgs e) {
@@ -56,8 +57,9 @@ namespace MiniFramework.Windows.Gui {
 
             if (eventHandler != null) {
                 eventHandler(this, e);
-                base.OnDoubleClick(e);
             }
+
+            base.OnDoubleClick(e);
         }
 
 		#endregion

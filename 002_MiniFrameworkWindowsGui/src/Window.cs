@@ -93,8 +93,9 @@ namespace MiniFramework.Windows.Gui {
 
             if (eventHandler != null) {
                 eventHandler(this, e);
-                base.OnClick(e);
             }
+
+            base.OnClick(e);
         }
 
         protected override void OnDoubleClick(EventArgs e) {
@@ -102,8 +103,9 @@ namespace MiniFramework.Windows.Gui {
 
             if (eventHandler != null) {
                 eventHandler(this, e);
-                base.OnDoubleClick(e);
             }
+
+            base.OnDoubleClick(e);
         }
 
 		#endregion
