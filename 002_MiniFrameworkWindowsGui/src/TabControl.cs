@@ -1,6 +1,7 @@
 #region Using directives
 
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 #endregion
@@ -16,9 +17,10 @@ namespace MiniFramework.Windows.Gui
 		public TabControl()
 		{
 			// Recomputed on every add and remove, so the close button stays disabled while one tab
-			// or none is left and closing cannot empty the control.
+			// or none is left and closing cannot empty the control. The removed page may still be
+			// counted when its event is raised, so it is left out.
 			ControlAdded   += (e, x) => closeTabButton.Enabled = TabCount > 1;
-			ControlRemoved += (e, x) => closeTabButton.Enabled = TabCount > 1;
+			ControlRemoved += (e, x) => closeTabButton.Enabled = TabPages.Cast<TabPage>().Count(page => page != x.Control) > 1;
 
 			closeTabButton.Click += (e, x) => CloseCurrentTab();
 			// The new tab is added and selected before subscribers are notified, so handlers can
