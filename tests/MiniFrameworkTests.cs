@@ -152,6 +152,13 @@ namespace Tests
                     Assert.Equal(string.Empty, control.LookupResult);
                 }
 
+                // A long name that ends in a rejected character is turned down at once.
+                control.DomainName = new string('a', 28) + "_";
+                Dialogs.OnShown<MessageDialog>(dialog => dialog.Reject());
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                control.PerformLookup();
+                Assert.InRange(watch.Elapsed.TotalSeconds, 0, 5);
+
                 control.DomainName = " \t";
                 Assert.False(control.Controls.Find("FindButton", true)[0].Enabled);
                 control.DomainName = " x";

@@ -134,13 +134,14 @@ namespace MiniFramework.Windows.Gui
             this.OutputEdit.Text = string.Empty;
             // Accepts one label only: letters and digits with single hyphens between them, and no
             // dots or edge hyphens. An empty name fails here too.
-            if (!Regex.IsMatch(host, @"^[a-z\d]+(-?[a-z\d]+)*$")) {
+            if (!Regex.IsMatch(host, @"^[a-z\d]+(-[a-z\d]+)*$")) {
                 MessageDialog.ShowError(this.TopLevelControl as Form, catalog.GetString("Messages.HostError"));
                 this.InputEdit.Focus();
                 return;
             }
             var font = this.OutputEdit.Font;
-            this.OutputEdit.Font = new Font(font, font.Style | FontStyle.Bold);
+            var bold = new Font(font, font.Style | FontStyle.Bold);
+            this.OutputEdit.Font = bold;
             this.OutputEdit.ForeColor = Color.Red;
             this.OutputEdit.Text = catalog.GetString("Messages.SearchInProgress");
             this.UseWaitCursor = true;
@@ -159,6 +160,7 @@ namespace MiniFramework.Windows.Gui
             // The display is restored before either the result or the error is shown.
             this.UseWaitCursor = false;
             this.OutputEdit.Font = font;
+            bold.Dispose();
             this.OutputEdit.ForeColor = SystemColors.WindowText;
             this.OutputEdit.Text = string.Empty;
             if (string.IsNullOrEmpty(result)) {

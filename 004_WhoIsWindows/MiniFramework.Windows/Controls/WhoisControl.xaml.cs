@@ -68,7 +68,7 @@ namespace MiniFramework.Windows.Controls
             InputTextBox.Text = host;
             OutputTextBox.Text = string.Empty;
             // One label only: letters and digits with single hyphens between them.
-            if (!Regex.IsMatch(host, @"^[a-z\d]+(-?[a-z\d]+)*$"))
+            if (!Regex.IsMatch(host, @"^[a-z\d]+(-[a-z\d]+)*$"))
             {
                 ShowError(catalog.GetString("Messages.HostError"));
                 InputTextBox.Focus();
