@@ -55,8 +55,9 @@ namespace ZalreNia.Crypt
                     // A fresh key and IV are made on every call and never returned, so the
                     // ciphertext cannot be decrypted later, and the same input gives different
                     // output each time.
-                    var des = DES.Create();
-                    return Convert.ToBase64String(des.CreateEncryptor().TransformFinalBlock(bytes, 0, bytes.Length));
+                    using (var des = DES.Create())
+                    using (var encryptor = des.CreateEncryptor())
+                        return Convert.ToBase64String(encryptor.TransformFinalBlock(bytes, 0, bytes.Length));
                 case EncodeMethod.Html:
                     return Html.EntitiesEncode(value);
                 case EncodeMethod.LowerCase:
@@ -84,8 +85,9 @@ namespace ZalreNia.Crypt
                 case EncodeMethod.TripleDes:
                     // As with DES, the key is random per call, so repeated runs of the same text
                     // never match.
-                    var tripleDes = TripleDES.Create();
-                    return Convert.ToBase64String(tripleDes.CreateEncryptor().TransformFinalBlock(bytes, 0, bytes.Length));
+                    using (var tripleDes = TripleDES.Create())
+                    using (var encryptor = tripleDes.CreateEncryptor())
+                        return Convert.ToBase64String(encryptor.TransformFinalBlock(bytes, 0, bytes.Length));
                 case EncodeMethod.UnixCrypt:
                     return UnixCrypt.Crypt(value);
                 case EncodeMethod.UpperCase:
