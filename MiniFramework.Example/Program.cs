@@ -20,7 +20,7 @@ namespace MiniFramework.Example
                     browser.SelectedTab.Text = "WHOIS";
                     browser.SelectedTab.Controls.Add(new WhoisControl { Dock = DockStyle.Fill });
                 };
-                browser.NewTabButtonClick += (s, x) => addWhoisControl();
+                browser.NewTabButtonClick += (source, args) => addWhoisControl();
 
                 var window = new Window { ClientSize = new System.Drawing.Size(640, 480) };
                 window.Controls.Add(browser);

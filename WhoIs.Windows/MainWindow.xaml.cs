@@ -239,7 +239,7 @@ namespace WhoIs.Windows
             control.MouseEnter += this.OnControlMouseEnter;
             // The lambda captures this control's text. Handlers are never removed, so calling this
             // twice on one control stacks duplicate handlers.
-            control.MouseEnter += (d, e) => this.StatusLabel.Text = text;
+            control.MouseEnter += (sender, e) => this.StatusLabel.Text = text;
             control.MouseLeave += this.OnControlMouseLeave;
         }
 

@@ -62,9 +62,9 @@ namespace MiniFramework.Windows.Gui
 			this.licenseDialog = new LicenseDialog(this);
 
 			// Closing rejects the dialog rather than accepting it.
-			this.CloseButton.Click += (e, x) => this.Reject();
+			this.CloseButton.Click += (sender, e) => this.Reject();
 
-			this.LicenseLabel.LinkClicked += (e, x) => this.licenseDialog.Run();
+			this.LicenseLabel.LinkClicked += (sender, e) => this.licenseDialog.Run();
 
 			this.WebsiteLabel.LinkClicked += (sender, e) => System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
 
@@ -246,7 +246,7 @@ namespace MiniFramework.Windows.Gui
 				} else {
 					// Before the tab control has a handle, the insertion is deferred until the
 					// dialog loads.
-					this.Load += (e, x) => this.TabWidget.TabPages.Insert(1, this.AuthorsTab);
+					this.Load += (sender, e) => this.TabWidget.TabPages.Insert(1, this.AuthorsTab);
 				}
 			}
 		}
@@ -285,7 +285,7 @@ namespace MiniFramework.Windows.Gui
 					} else {
 						// The index is computed at Load time, once a deferred Authors tab is in
 						// place.
-						this.Load += (e, x) => insert();
+						this.Load += (sender, e) => insert();
 					}
 				}
 			}

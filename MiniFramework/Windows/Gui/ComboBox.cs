@@ -74,13 +74,13 @@ namespace MiniFramework.Windows.Gui
                     textBrush = new SolidBrush(e.ForeColor);
                 }
 
-                using (StringFormat f = new StringFormat()
+                using (StringFormat format = new StringFormat()
                 {
                     Alignment = StringAlignment.Near,
                     LineAlignment = StringAlignment.Center
                 })
                 {
-                    e.Graphics.DrawString(item.ToString(), e.Font, textBrush, e.Bounds.Left + x, y, f);
+                    e.Graphics.DrawString(item.ToString(), e.Font, textBrush, e.Bounds.Left + x, y, format);
                 }
                 e.DrawFocusRectangle();
             }

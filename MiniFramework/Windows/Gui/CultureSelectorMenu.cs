@@ -69,7 +69,7 @@ namespace MiniFramework.Windows.Gui
 				menuItem.Click += CheckItem;
 				// The culture is rebuilt from the item's Name, which holds culture.Name; this
 				// handler runs after CheckItem because it was attached second.
-				menuItem.Click += (bj,x) => { Selector.SelectedCulture = CultureInfo.GetCultureInfo (menuItem.Name); };
+				menuItem.Click += (item, args) => { Selector.SelectedCulture = CultureInfo.GetCultureInfo (menuItem.Name); };
 				this.DropDownItems.Add (menuItem);
 			}
 		}

@@ -19,24 +19,24 @@ namespace MiniFramework.Windows.Gui
 			// Recomputed on every add and remove, so the close button stays disabled while one tab
 			// or none is left and closing cannot empty the control. The removed page may still be
 			// counted when its event is raised, so it is left out.
-			ControlAdded   += (e, x) => closeTabButton.Enabled = TabCount > 1;
-			ControlRemoved += (e, x) => closeTabButton.Enabled = TabPages.Cast<TabPage>().Count(page => page != x.Control) > 1;
+			ControlAdded   += (sender, e) => closeTabButton.Enabled = TabCount > 1;
+			ControlRemoved += (sender, e) => closeTabButton.Enabled = TabPages.Cast<TabPage>().Count(page => page != e.Control) > 1;
 
-			closeTabButton.Click += (e, x) => CloseCurrentTab();
+			closeTabButton.Click += (sender, e) => CloseCurrentTab();
 			// The new tab is added and selected before subscribers are notified, so handlers can
 			// fill in the selected page.
-			newTabButton  .Click += (e, x) => { OpenNewTab(); OnNewTabButtonClick(EventArgs.Empty); };
+			newTabButton  .Click += (sender, e) => { OpenNewTab(); OnNewTabButtonClick(EventArgs.Empty); };
 
 			// The buttons stand in the parent, in front, over the top-right corner of the tab strip.
-			ParentChanged   += (e, x) => { if (Parent != null) { Parent.Controls.Add(newTabButton); Parent.Controls.Add(closeTabButton); PlaceCornerButtons(); } };
-			LocationChanged += (e, x) => PlaceCornerButtons();
-			SizeChanged     += (e, x) => PlaceCornerButtons();
+			ParentChanged   += (sender, e) => { if (Parent != null) { Parent.Controls.Add(newTabButton); Parent.Controls.Add(closeTabButton); PlaceCornerButtons(); } };
+			LocationChanged += (sender, e) => PlaceCornerButtons();
+			SizeChanged     += (sender, e) => PlaceCornerButtons();
 
 			// Starts disabled because the control has no tabs yet.
 			closeTabButton.Enabled = false;
-			var tt = new ToolTip() { ShowAlways = true };
-			tt.SetToolTip(closeTabButton, catalog.GetString("CloseTabButton.ToolTip"));
-			tt.SetToolTip(newTabButton,   catalog.GetString("NewTabButton.ToolTip"));
+			var toolTip = new ToolTip() { ShowAlways = true };
+			toolTip.SetToolTip(closeTabButton, catalog.GetString("CloseTabButton.ToolTip"));
+			toolTip.SetToolTip(newTabButton,   catalog.GetString("NewTabButton.ToolTip"));
 		}
 
 		static readonly Globalization.Catalog catalog = new MiniFramework.Globalization.Catalog("TabControl", typeof(Global).Assembly);
@@ -92,10 +92,10 @@ namespace MiniFramework.Windows.Gui
 		{
 			// Copied to a local so a handler unsubscribing between the check and the call cannot
 			// cause a null invocation.
-			var x = NewTabButtonClick;
+			var handler = NewTabButtonClick;
 			
-			if (x != null)
-				x(this, e);
+			if (handler != null)
+				handler(this, e);
 		}
 	}
 }

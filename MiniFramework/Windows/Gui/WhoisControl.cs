@@ -42,13 +42,13 @@ namespace MiniFramework.Windows.Gui
         {
             this.InitializeComponent();
             var internet = IconFactory.GetIcon("Internet");
-            this.FindButton.Click += (e, x) => this.PerformLookup();
+            this.FindButton.Click += (sender, e) => this.PerformLookup();
             this.InputEdit.KeyUp += this.OnKeyUp;
-            this.InputEdit.TextChanged += (e, x) => this.OnDomainNameChanged(EventArgs.Empty);
+            this.InputEdit.TextChanged += (sender, e) => this.OnDomainNameChanged(EventArgs.Empty);
             this.OutputEdit.LinkClicked += this.OnLinkClicked;
-            this.OutputEdit.TextChanged += (e, x) => this.OnLookupResultChanged(EventArgs.Empty);
+            this.OutputEdit.TextChanged += (sender, e) => this.OnLookupResultChanged(EventArgs.Empty);
             // Find is enabled only when the name has a non-blank character; it starts disabled.
-            this.DomainNameChanged += (e, x) => this.FindButton.Enabled = this.DomainName.Trim().Length > 0;
+            this.DomainNameChanged += (sender, e) => this.FindButton.Enabled = this.DomainName.Trim().Length > 0;
             // A culture name such as "fr-FR" yields "fr"; a neutral culture such as "fr" has no
             // region, so no local item is added.
             var countryCode = CultureInfo.CurrentCulture.Name.Split('-');
