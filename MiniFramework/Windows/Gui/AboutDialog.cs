@@ -269,15 +269,15 @@ namespace MiniFramework.Windows.Gui
 					// Credits go just before the Translators tab. Without that tab they default to
 					// index 2, after About and Authors.
 					System.Action insert = () => {
-					int index = this.TabWidget.TabPages.IndexOf(this.TranslatorsTab);
-                    if (index < 0) {
-						index = 2;
-					}
-					// Clamp so Insert stays within range when Authors is absent. For example, with
-					// only About present TabCount is 1, so index 2 becomes 1.
-					if (index > this.TabWidget.TabCount) {
-						index = this.TabWidget.TabCount;
-					}
+						int index = this.TabWidget.TabPages.IndexOf(this.TranslatorsTab);
+						if (index < 0) {
+							index = 2;
+						}
+						// Clamp so Insert stays within range when Authors is absent. For example, with
+						// only About present TabCount is 1, so index 2 becomes 1.
+						if (index > this.TabWidget.TabCount) {
+							index = this.TabWidget.TabCount;
+						}
 						this.TabWidget.TabPages.Insert(index, this.CreditsTab);
 					};
 					if(this.TabWidget.IsHandleCreated) {
