@@ -114,13 +114,11 @@ namespace MiniFramework.Windows.Gui {
         public static void UseProfessionalRenderer() {
             // Switches the renderer for every tool strip in the process, using the professional
             // palette instead of system colours.
-            var colorTable = new System.Windows.Forms.ProfessionalColorTable { UseSystemColors = false };
-            UseProfessionalRenderer(colorTable);
+            UseProfessionalRenderer(new System.Windows.Forms.ProfessionalColorTable { UseSystemColors = false });
         }
 
         public static void UseSystemRenderer() {
-            var colorTable = new System.Windows.Forms.ProfessionalColorTable { UseSystemColors = true };
-            UseProfessionalRenderer(colorTable);
+            UseProfessionalRenderer(new System.Windows.Forms.ProfessionalColorTable { UseSystemColors = true });
         }
         
         protected virtual void Dispose(bool disposing) {
