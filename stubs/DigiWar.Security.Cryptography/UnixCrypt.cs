@@ -16,7 +16,7 @@ namespace DigiWar.Security.Cryptography
         /// </summary>
         public static string Crypt(string textToEncrypt)
         {
-            var salt = new string(new[] { SaltCharacters[random.Next(64)], SaltCharacters[random.Next(64)] });
+            var salt = new string(new[] { SaltCharacters[random.Next(SaltCharacters.Length)], SaltCharacters[random.Next(SaltCharacters.Length)] });
             return Marshal.PtrToStringAnsi(crypt(textToEncrypt, salt));
         }
 
